@@ -19,14 +19,13 @@ namespace Brironix.ERPAnalyser.Probe
 
             foreach (var item in data.CnvProgs)
             {
-                var c = new Conversion
+                conversions.Add(new Conversion
                 {
                     Program = item.Program,
                     Description = item.Description,
                     LastRun = item.RunDate,
                     Sequence = item.RunSequence
-                };
-                conversions.Add(c);
+                });
             }
 
             // This appends rather than replaces, so entries already in the report remain. New
