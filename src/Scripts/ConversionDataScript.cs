@@ -32,23 +32,22 @@ namespace Brironix.ERPAnalyser.Probe.Scripts
             // Keeps only completed programs last run on or after the calendar day 365 days before
             // today. Comparing dates drops the time, so a run at any hour of that boundary day
             // still counts.
-            var Progs = (from conversion in Db.GetTable<TblCnvProgs>()
+            var rows = (from conversion in Db.GetTable<TblCnvProgs>()
                 where conversion.ProgStatus == "COMPLETE" &&
                       conversion.LastRunOn.Value.Date >= DateTime.Now.AddDays(-365).Date
                 select conversion).ToList();
 
-            foreach (var item in Progs)
+            foreach (var item in rows)
             {
                 // LastRunOn becomes RunDate. ProgStatus is not carried over, because every row
                 // here is already COMPLETE.
-                var prg = new CnvProgs
+                prgs.Add(new CnvProgs
                 {
                     RunDate = item.LastRunOn,
                     Program = item.Program,
                     Description = item.Description,
                     RunSequence = item.RunSequence
-                };
-                prgs.Add(prg);
+                });
             }
 
             return new ConversionData
